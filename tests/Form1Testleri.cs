@@ -61,7 +61,6 @@ namespace brateRia.Tests
         [Fact]
         public void ProgramiKapat_AktarimSurerkenReddedilir()
         {
-            Siparisler("('S1', '8690001', 2)");
             AktarimiHazirla();
 
             Menu("Vega Başlat");

@@ -84,6 +84,7 @@ namespace brateRia.Tests
         protected readonly Form1 Form;
         protected readonly string AktarimKlasoru = Path.Combine(Path.GetTempPath(), "brateRia-vega-" + Guid.NewGuid().ToString("N"));
         protected readonly System.Collections.Generic.List<string> Diyaloglar = new System.Collections.Generic.List<string>();
+        private readonly System.Collections.Generic.List<Form> _kapatilanlar = new System.Collections.Generic.List<Form>();
         private readonly System.Windows.Forms.Timer _diyalogKapatici = new System.Windows.Forms.Timer { Interval = 100 };
 
         protected FormTesti(Sunucu sunucu)
@@ -93,12 +94,17 @@ namespace brateRia.Tests
             Sunucu.Calistir("DELETE FROM VegaSiparis");
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Form = new Form1();
+            // A dialog is closed once it is shown; closing it earlier can leave its modal loop running.
             _diyalogKapatici.Tick += delegate
             {
-                foreach (Form diyalog in Application.OpenForms.Cast<Form>().Where(x => x != Form).ToList())
+                foreach (Form diyalog in Application.OpenForms.Cast<Form>().Where(x => x != Form && x.Visible).ToList())
                 {
-                    Diyaloglar.Add(diyalog.Text);
-                    diyalog.Close();
+                    if (!_kapatilanlar.Contains(diyalog))
+                    {
+                        _kapatilanlar.Add(diyalog);
+                        Diyaloglar.Add(diyalog.Text);
+                    }
+                    diyalog.DialogResult = DialogResult.Cancel;
                 }
             };
             _diyalogKapatici.Start();
@@ -113,10 +119,24 @@ namespace brateRia.Tests
             Bekle(() => !Form.Visible);
         }
 
+        /// <summary>
+        /// Opens the window from the tray. The window manager may still report the start's minimise
+        /// after that, and Form1_Resize then hides the window again; so it is opened until it stays
+        /// open for 300 ms.
+        /// </summary>
         protected void ProgramiAc()
         {
             Baslat();
-            Menu("Programı Aç");
+            Stopwatch acik = new Stopwatch();
+            Bekle(() =>
+            {
+                if (!Form.Visible)
+                {
+                    Menu("Programı Aç");
+                    acik.Restart();
+                }
+                return acik.ElapsedMilliseconds > 300;
+            });
         }
 
         protected T Kontrol<T>(string ad)
@@ -183,6 +203,8 @@ namespace brateRia.Tests
         public void Dispose()
         {
             _diyalogKapatici.Dispose();
+            // Disposing the form leaves its transfer timer running, so it is stopped first.
+            Kontrol<System.Windows.Forms.Timer>("_vegaTimer").Dispose();
             Form.Dispose();
             Temizle();
         }
