@@ -211,19 +211,22 @@ class Baglanti(socketserver.BaseRequestHandler):
         if oku.sayi("H") != 0xFFFF or oku.sayi("H") != 10:
             return hata(2812, "Only sp_executesql is served by the stand-in.") + done(0xFE, 0x02)
         oku.sayi("H")  # option flags
-        sql = oku.parametre()[1]
-        oku.parametre()  # the declaration of the parameters
-        degerler = {}
-        while oku.konum < len(veri):
-            ad, deger = oku.parametre()
-            degerler[ad.lstrip("@")] = deger
+        try:
+            sql = oku.parametre()[1]
+            oku.parametre()  # the declaration of the parameters
+            degerler = {}
+            while oku.konum < len(veri):
+                ad, deger = oku.parametre()
+                degerler[ad.lstrip("@")] = deger
+        except ValueError as e:
+            return hata(50000, str(e)) + done(0xFE, 0x02)
         return self.calistir(sql, degerler, True)
 
     def calistir(self, sql, degerler, rpc):
         try:
             imlec = self.db.execute(sql, degerler)
             satirlar = imlec.fetchall()
-        except (sqlite3.Error, ValueError) as e:
+        except sqlite3.Error as e:
             return hata(50000, str(e)) + done(0xFE if rpc else 0xFD, 0x02)
 
         cevap = b""

@@ -61,6 +61,8 @@ namespace brateRia.Tests
         [Fact]
         public void ProgramiKapat_AktarimSurerkenReddedilir()
         {
+            // No order is waiting, so the run awaits only the server: under Mono a file write in
+            // flight while the refusal's dialog runs its modal loop can block the UI thread.
             AktarimiHazirla();
 
             Menu("Vega Başlat");
@@ -95,13 +97,22 @@ namespace brateRia.Tests
         }
 
         [Fact]
-        public void BaglantiTest_DogruGiristeBaglanirVeLoglar()
+        public void BaglantiTest_EksikBilgiUyarirYanlisSifreHatayiDogruGirisBaglantiyiLoglar()
         {
             ProgramiAc();
-            SunucuBilgileriniDoldur(Sunucu.Sifre);
-
             Tikla("buttonBaglantiTest");
+            Assert.Single(Diyaloglar);
+
             Label durum = Kontrol<Label>("labelServerDurum");
+            SunucuBilgileriniDoldur("yanlis");
+            Tikla("buttonBaglantiTest");
+            Bekle(() => durum.Text != "Bağlanıyor...");
+
+            Assert.Equal("Bağlantı Başarısız", durum.Text);
+            Assert.Contains("Bağlantı hatası: Login failed for user 'sa'.", Ekran);
+
+            Kontrol<TextBox>("textBoxSERVERsifre").Text = Sunucu.Sifre;
+            Tikla("buttonBaglantiTest");
             Bekle(() => durum.Text != "Bağlanıyor...");
 
             Assert.Equal("Server Bağlandı", durum.Text);
@@ -109,47 +120,24 @@ namespace brateRia.Tests
         }
 
         [Fact]
-        public void BaglantiTest_EksikBilgiUyarirYanlisSifreSunucununHatasiniLoglar()
-        {
-            ProgramiAc();
-            Tikla("buttonBaglantiTest");
-            Assert.Single(Diyaloglar);
-
-            SunucuBilgileriniDoldur("yanlis");
-            Tikla("buttonBaglantiTest");
-            Label durum = Kontrol<Label>("labelServerDurum");
-            Bekle(() => durum.Text != "Bağlanıyor...");
-
-            Assert.Equal("Bağlantı Başarısız", durum.Text);
-            Assert.Contains("Bağlantı hatası: Login failed for user 'sa'.", Ekran);
-        }
-
-        [Fact]
-        public void FirmaKaydet_BasariliTesttenSonraKaydeder()
-        {
-            ProgramiAc();
-            SunucuBilgileriniDoldur(Sunucu.Sifre);
-
-            Tikla("buttonFirmaKaydet");
-            Bekle(() => Diyaloglar.Count > 0);
-
-            Assert.Equal("Firma A", Ayarlar.FirmaAdiOku());
-            SqlConnectionStringBuilder kayitli = new SqlConnectionStringBuilder(Ayarlar.ServerBaglantiOku());
-            Assert.Equal(new[] { Sunucu.Adres, "Vega", "sa", Sunucu.Sifre }, new[] { kayitli.DataSource, kayitli.InitialCatalog, kayitli.UserID, kayitli.Password });
-        }
-
-        [Fact]
-        public void FirmaKaydet_BasarisizTestEskiAyarlariBirakir()
+        public void FirmaKaydet_SadeceBasariliTesttenSonraKaydeder()
         {
             ProgramiAc();
             SunucuBilgileriniDoldur("yanlis");
-
             Tikla("buttonFirmaKaydet");
-            Bekle(() => Diyaloglar.Count > 0);
+            Bekle(() => Diyaloglar.Count == 1);
 
             Assert.Equal("İşlem Başarısız", Kontrol<Label>("labelServerDurum").Text);
             Assert.Equal("", Ayarlar.FirmaAdiOku());
             Assert.Equal("", Ayarlar.ServerBaglantiOku());
+
+            SunucuBilgileriniDoldur(Sunucu.Sifre);
+            Tikla("buttonFirmaKaydet");
+            Bekle(() => Diyaloglar.Count == 2);
+
+            Assert.Equal("Firma A", Ayarlar.FirmaAdiOku());
+            SqlConnectionStringBuilder kayitli = new SqlConnectionStringBuilder(Ayarlar.ServerBaglantiOku());
+            Assert.Equal(new[] { Sunucu.Adres, "Vega", "sa", Sunucu.Sifre }, new[] { kayitli.DataSource, kayitli.InitialCatalog, kayitli.UserID, kayitli.Password });
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
@@ -83,8 +84,8 @@ namespace brateRia.Tests
         protected readonly Sunucu Sunucu;
         protected readonly Form1 Form;
         protected readonly string AktarimKlasoru = Path.Combine(Path.GetTempPath(), "brateRia-vega-" + Guid.NewGuid().ToString("N"));
-        protected readonly System.Collections.Generic.List<string> Diyaloglar = new System.Collections.Generic.List<string>();
-        private readonly System.Collections.Generic.List<Form> _kapatilanlar = new System.Collections.Generic.List<Form>();
+        protected readonly List<string> Diyaloglar = new List<string>();
+        private readonly List<Form> _kapatilanlar = new List<Form>();
         private readonly System.Windows.Forms.Timer _diyalogKapatici = new System.Windows.Forms.Timer { Interval = 100 };
 
         protected FormTesti(Sunucu sunucu)
