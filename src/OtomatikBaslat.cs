@@ -10,11 +10,12 @@ namespace brateRia
     {
         private const string RunAnahtari = @"Software\Microsoft\Windows\CurrentVersion\Run";
         private static readonly Assembly Uygulama = typeof(OtomatikBaslat).Assembly;
+        private static readonly string UygulamaAdi = Uygulama.GetName().Name;
 
         public static bool AktifMi()
         {
             using (RegistryKey anahtar = Registry.CurrentUser.OpenSubKey(RunAnahtari))
-                return anahtar != null && anahtar.GetValue(Uygulama.GetName().Name) != null;
+                return anahtar != null && anahtar.GetValue(UygulamaAdi) != null;
         }
 
         public static void Ayarla(bool aktif)
@@ -22,9 +23,9 @@ namespace brateRia
             using (RegistryKey anahtar = Registry.CurrentUser.CreateSubKey(RunAnahtari))
             {
                 if (aktif)
-                    anahtar.SetValue(Uygulama.GetName().Name, "\"" + Uygulama.Location + "\"");
+                    anahtar.SetValue(UygulamaAdi, "\"" + Uygulama.Location + "\"");
                 else
-                    anahtar.DeleteValue(Uygulama.GetName().Name, false);
+                    anahtar.DeleteValue(UygulamaAdi, false);
             }
         }
     }
