@@ -51,13 +51,13 @@ namespace brateRia.Tests
             return ConnectionHelper.ConnectionStringOlustur(Adres, "Vega", "sa", sifre);
         }
 
-        public int Calistir(string sql)
+        public void Calistir(string sql)
         {
             using (SqlConnection baglanti = new SqlConnection(BaglantiCumlesi()))
             using (SqlCommand komut = new SqlCommand(sql, baglanti))
             {
                 baglanti.Open();
-                return komut.ExecuteNonQuery();
+                komut.ExecuteNonQuery();
             }
         }
 
