@@ -11,6 +11,7 @@ namespace brateRia
         private static readonly string FirmaDosyasi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "firma.txt");
         private static readonly string ServerDosyasi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.txt");
         private static readonly string VegaDosyasi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vega.txt");
+        private static readonly string YoneticiDosyasi = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "yonetici.txt");
 
         public static string FirmaAdiOku()
         {
@@ -47,6 +48,15 @@ namespace brateRia
         public static void VegaAyarKaydet(bool aktif, string klasor, int saniye)
         {
             File.WriteAllLines(VegaDosyasi, new[] { aktif.ToString(), klasor, saniye.ToString() });
+        }
+
+        /// <summary>
+        /// The admin password, shipped with the program in yonetici.txt; null when the file is
+        /// missing, so that no input matches.
+        /// </summary>
+        public static string YoneticiSifreOku()
+        {
+            return File.Exists(YoneticiDosyasi) ? File.ReadAllText(YoneticiDosyasi).Trim() : null;
         }
     }
 }

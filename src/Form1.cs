@@ -597,7 +597,7 @@ namespace brateRia
 
         private void buttonGiris_Click(object sender, EventArgs e)
         {
-            if (textBoxGiris.Text == "02092013")
+            if (textBoxGiris.Text == Ayarlar.YoneticiSifreOku())
             {
                 panelGizle.Visible = false;
                 textBoxGiris.Clear();

@@ -94,6 +94,18 @@ namespace brateRia.Tests
 
             Tikla("buttonGizle");
             Assert.True(panel.Visible);
+
+            // The password is the setting in yonetici.txt, not a value fixed in the program.
+            string dosya = Path.Combine(ProgramKlasoru, "yonetici.txt");
+            string eski = File.ReadAllText(dosya);
+            File.WriteAllText(dosya, "1234");
+            try
+            {
+                giris.Text = "1234";
+                Tikla("buttonGiris");
+                Assert.False(panel.Visible);
+            }
+            finally { File.WriteAllText(dosya, eski); }
         }
 
         [Fact]
