@@ -39,23 +39,23 @@ namespace brateRia
         private Button buttonVegaKaydet;
         private Label labelVegaDurum;
         private RichTextBox richTextBoxLog;
-        private Panel panel1;
+        private Panel panelLog;
         private Label labelLog;
         private CheckBox checkBoxOtomatikBaslat;
         private Button buttonLogKlasor;
         private Button buttonLogTemizle;
-        private Panel panel2;
+        private Panel panelLogBaslik;
         private NotifyIcon notifyIcon1;
-        private Label label4;
-        private Label label3;
-        private Label label2;
-        private Label label1;
+        private Label labelSERVERsifre;
+        private Label labelSERVERkullaniciAdi;
+        private Label labelSERVERdbAdi;
+        private Label labelSERVERyolu;
         private TextBox textBoxSERVERsifre;
         private TextBox textBoxSERVERkullaniciAdi;
         private TextBox textBoxSERVERdbAdi;
         private TextBox textBoxSERVERyolu;
         private Panel panelGizle;
-        private Label label5;
+        private Label labelGiris;
         private TextBox textBoxGiris;
         private Button buttonGiris;
         private Button buttonGizle;
@@ -632,10 +632,10 @@ namespace brateRia
             this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Form1));
             this.groupBoxServer = new GroupBox();
-            this.label4 = new Label();
-            this.label3 = new Label();
-            this.label2 = new Label();
-            this.label1 = new Label();
+            this.labelSERVERsifre = new Label();
+            this.labelSERVERkullaniciAdi = new Label();
+            this.labelSERVERdbAdi = new Label();
+            this.labelSERVERyolu = new Label();
             this.textBoxSERVERsifre = new TextBox();
             this.textBoxSERVERkullaniciAdi = new TextBox();
             this.textBoxSERVERdbAdi = new TextBox();
@@ -659,8 +659,8 @@ namespace brateRia
             this.checkBoxVega = new CheckBox();
             this.tabPageBayt = new TabPage();
             this.richTextBoxLog = new RichTextBox();
-            this.panel1 = new Panel();
-            this.panel2 = new Panel();
+            this.panelLog = new Panel();
+            this.panelLogBaslik = new Panel();
             this.buttonLogTemizle = new Button();
             this.checkBoxOtomatikBaslat = new CheckBox();
             this.buttonLogKlasor = new Button();
@@ -668,25 +668,25 @@ namespace brateRia
             this.notifyIcon1 = new NotifyIcon(this.components);
             this.panelGizle = new Panel();
             this.textBoxGiris = new TextBox();
-            this.label5 = new Label();
+            this.labelGiris = new Label();
             this.buttonGiris = new Button();
             this.buttonGizle = new Button();
             this.groupBoxServer.SuspendLayout();
             this.tabControlEntegrasyonlar.SuspendLayout();
             this.tabPageVega.SuspendLayout();
             ((ISupportInitialize)(this.numericUpDownVegaSure)).BeginInit();
-            this.panel1.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.panelLog.SuspendLayout();
+            this.panelLogBaslik.SuspendLayout();
             this.panelGizle.SuspendLayout();
             this.SuspendLayout();
             // 
             // groupBoxServer
             // 
             this.groupBoxServer.Controls.Add(this.panelGizle);
-            this.groupBoxServer.Controls.Add(this.label4);
-            this.groupBoxServer.Controls.Add(this.label3);
-            this.groupBoxServer.Controls.Add(this.label2);
-            this.groupBoxServer.Controls.Add(this.label1);
+            this.groupBoxServer.Controls.Add(this.labelSERVERsifre);
+            this.groupBoxServer.Controls.Add(this.labelSERVERkullaniciAdi);
+            this.groupBoxServer.Controls.Add(this.labelSERVERdbAdi);
+            this.groupBoxServer.Controls.Add(this.labelSERVERyolu);
             this.groupBoxServer.Controls.Add(this.textBoxSERVERsifre);
             this.groupBoxServer.Controls.Add(this.textBoxSERVERkullaniciAdi);
             this.groupBoxServer.Controls.Add(this.textBoxSERVERdbAdi);
@@ -704,41 +704,41 @@ namespace brateRia
             this.groupBoxServer.TabStop = false;
             this.groupBoxServer.Text = "Server Bağlantı Ayarları";
             // 
-            // label4
+            // labelSERVERsifre
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new Point(208, 161);
-            this.label4.Name = "label4";
-            this.label4.Size = new Size(42, 20);
-            this.label4.TabIndex = 13;
-            this.label4.Text = "Şifre:";
+            this.labelSERVERsifre.AutoSize = true;
+            this.labelSERVERsifre.Location = new Point(208, 161);
+            this.labelSERVERsifre.Name = "labelSERVERsifre";
+            this.labelSERVERsifre.Size = new Size(42, 20);
+            this.labelSERVERsifre.TabIndex = 13;
+            this.labelSERVERsifre.Text = "Şifre:";
             // 
-            // label3
+            // labelSERVERkullaniciAdi
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new Point(158, 125);
-            this.label3.Name = "label3";
-            this.label3.Size = new Size(93, 20);
-            this.label3.TabIndex = 12;
-            this.label3.Text = "Kullanıcı adı:";
+            this.labelSERVERkullaniciAdi.AutoSize = true;
+            this.labelSERVERkullaniciAdi.Location = new Point(158, 125);
+            this.labelSERVERkullaniciAdi.Name = "labelSERVERkullaniciAdi";
+            this.labelSERVERkullaniciAdi.Size = new Size(93, 20);
+            this.labelSERVERkullaniciAdi.TabIndex = 12;
+            this.labelSERVERkullaniciAdi.Text = "Kullanıcı adı:";
             // 
-            // label2
+            // labelSERVERdbAdi
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(147, 91);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(104, 20);
-            this.label2.TabIndex = 11;
-            this.label2.Text = "Veritabanı adı:";
+            this.labelSERVERdbAdi.AutoSize = true;
+            this.labelSERVERdbAdi.Location = new Point(147, 91);
+            this.labelSERVERdbAdi.Name = "labelSERVERdbAdi";
+            this.labelSERVERdbAdi.Size = new Size(104, 20);
+            this.labelSERVERdbAdi.TabIndex = 11;
+            this.labelSERVERdbAdi.Text = "Veritabanı adı:";
             // 
-            // label1
+            // labelSERVERyolu
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(154, 57);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(97, 20);
-            this.label1.TabIndex = 10;
-            this.label1.Text = "Server adresi:";
+            this.labelSERVERyolu.AutoSize = true;
+            this.labelSERVERyolu.Location = new Point(154, 57);
+            this.labelSERVERyolu.Name = "labelSERVERyolu";
+            this.labelSERVERyolu.Size = new Size(97, 20);
+            this.labelSERVERyolu.TabIndex = 10;
+            this.labelSERVERyolu.Text = "Server adresi:";
             // 
             // textBoxSERVERsifre
             // 
@@ -974,27 +974,27 @@ namespace brateRia
             this.richTextBoxLog.Text = "";
             this.richTextBoxLog.WordWrap = false;
             // 
-            // panel1
+            // panelLog
             // 
-            this.panel1.Controls.Add(this.richTextBoxLog);
-            this.panel1.Controls.Add(this.panel2);
-            this.panel1.Dock = DockStyle.Fill;
-            this.panel1.Location = new Point(0, 388);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(882, 366);
-            this.panel1.TabIndex = 3;
+            this.panelLog.Controls.Add(this.richTextBoxLog);
+            this.panelLog.Controls.Add(this.panelLogBaslik);
+            this.panelLog.Dock = DockStyle.Fill;
+            this.panelLog.Location = new Point(0, 388);
+            this.panelLog.Name = "panelLog";
+            this.panelLog.Size = new Size(882, 366);
+            this.panelLog.TabIndex = 3;
             // 
-            // panel2
+            // panelLogBaslik
             // 
-            this.panel2.Controls.Add(this.buttonLogTemizle);
-            this.panel2.Controls.Add(this.checkBoxOtomatikBaslat);
-            this.panel2.Controls.Add(this.buttonLogKlasor);
-            this.panel2.Controls.Add(this.labelLog);
-            this.panel2.Dock = DockStyle.Top;
-            this.panel2.Location = new Point(0, 0);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(882, 49);
-            this.panel2.TabIndex = 7;
+            this.panelLogBaslik.Controls.Add(this.buttonLogTemizle);
+            this.panelLogBaslik.Controls.Add(this.checkBoxOtomatikBaslat);
+            this.panelLogBaslik.Controls.Add(this.buttonLogKlasor);
+            this.panelLogBaslik.Controls.Add(this.labelLog);
+            this.panelLogBaslik.Dock = DockStyle.Top;
+            this.panelLogBaslik.Location = new Point(0, 0);
+            this.panelLogBaslik.Name = "panelLogBaslik";
+            this.panelLogBaslik.Size = new Size(882, 49);
+            this.panelLogBaslik.TabIndex = 7;
             // 
             // buttonLogTemizle
             // 
@@ -1045,7 +1045,7 @@ namespace brateRia
             // 
             this.panelGizle.BackColor = Color.White;
             this.panelGizle.Controls.Add(this.buttonGiris);
-            this.panelGizle.Controls.Add(this.label5);
+            this.panelGizle.Controls.Add(this.labelGiris);
             this.panelGizle.Controls.Add(this.textBoxGiris);
             this.panelGizle.Dock = DockStyle.Fill;
             this.panelGizle.Location = new Point(3, 23);
@@ -1060,14 +1060,14 @@ namespace brateRia
             this.textBoxGiris.Size = new Size(241, 27);
             this.textBoxGiris.TabIndex = 0;
             // 
-            // label5
+            // labelGiris
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new Point(298, 34);
-            this.label5.Name = "label5";
-            this.label5.Size = new Size(157, 20);
-            this.label5.TabIndex = 1;
-            this.label5.Text = "Renrelix Yönetici Giriş";
+            this.labelGiris.AutoSize = true;
+            this.labelGiris.Location = new Point(298, 34);
+            this.labelGiris.Name = "labelGiris";
+            this.labelGiris.Size = new Size(157, 20);
+            this.labelGiris.TabIndex = 1;
+            this.labelGiris.Text = "Renrelix Yönetici Giriş";
             // 
             // buttonGiris
             // 
@@ -1096,7 +1096,7 @@ namespace brateRia
             this.AutoScaleDimensions = new SizeF(8F, 20F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(882, 754);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panelLog);
             this.Controls.Add(this.tabControlEntegrasyonlar);
             this.Controls.Add(this.groupBoxServer);
             this.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
@@ -1113,9 +1113,9 @@ namespace brateRia
             this.tabPageVega.ResumeLayout(false);
             this.tabPageVega.PerformLayout();
             ((ISupportInitialize)(this.numericUpDownVegaSure)).EndInit();
-            this.panel1.ResumeLayout(false);
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.panelLog.ResumeLayout(false);
+            this.panelLogBaslik.ResumeLayout(false);
+            this.panelLogBaslik.PerformLayout();
             this.panelGizle.ResumeLayout(false);
             this.panelGizle.PerformLayout();
             this.ResumeLayout(false);
