@@ -10,7 +10,7 @@ using Xunit;
 namespace brateRia.Tests
 {
     /// <summary>
-    /// One test a job of Form1, then the rules the jobs rest on.
+    /// Form1's jobs, driven through its controls and tray menu, and the rules they rest on.
     /// </summary>
     public class Form1Testleri : FormTesti
     {
