@@ -202,7 +202,7 @@ class Baglanti(socketserver.BaseRequestHandler):
         ack = bytes([1, 0x74, 0, 0, 4]) + b_varchar("Microsoft SQL Server") + bytes([16, 0, 0, 0])
         return (envchange(1, b_varchar(veritabani))
                 + envchange(7, bytes([5]) + COLLATION)
-                + envchange(4, b_varchar(str(paket_boyu)), b_varchar("4096"))
+                + envchange(4, b_varchar(str(paket_boyu)), b_varchar(str(PAKET_BOYU)))
                 + struct.pack("<BH", 0xAD, len(ack)) + ack
                 + done(0xFD, 0x00)), True
 
